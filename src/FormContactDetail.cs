@@ -33,9 +33,9 @@ namespace NorbeRix
                 label.Location = new System.Drawing.Point(12, y + 3);
                 label.Text = cell.OwningColumn.HeaderText + ":";
                 TextBox txt = new TextBox();
-                txt.Location = new System.Drawing.Point(110, y);
+                txt.Location = new System.Drawing.Point(120, y);
                 txt.Name = "txt" + cell.OwningColumn.Name;
-                txt.Size = new System.Drawing.Size(250, 20);
+                txt.Size = new System.Drawing.Size(240, 20);
                 txt.TabIndex = _textBoxes.Count;
                 txt.Text = Convert.ToString(cell.Value);
                 this.Controls.Add(label);
@@ -75,7 +75,7 @@ namespace NorbeRix
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormContactDetail";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -35,9 +35,29 @@ public class PrintDGV
 
             PrintPreviewDialog ppvw = new PrintPreviewDialog();
             ppvw.Document = printDoc;
+            ppvw.ClientSize = new Size(600, 700);
+            // Mono's preview, the one with a ToolBar, leaves the Print button of that toolbar
+            // without effect: a Print button of ours, along its bottom, prints
+            foreach (Control c in ppvw.Controls)
+            {
+                if (c is ToolBar)
+                {
+                    Button cmdPrint = new Button();
+                    cmdPrint.Text = "Print";
+                    cmdPrint.Dock = DockStyle.Bottom;
+                    cmdPrint.Click += delegate (object sender, EventArgs e)
+                    {
+                        // the preview leaves its own print controller on the document
+                        printDoc.PrintController = new StandardPrintController();
+                        printDoc.Print();
+                        ppvw.Close();
+                    };
+                    ppvw.Controls.Add(cmdPrint);
+                    cmdPrint.BringToFront();
+                    break;
+                }
+            }
             ppvw.ShowDialog();
-            printDoc.BeginPrint -= new PrintEventHandler(PrintDoc_BeginPrint);
-            printDoc.PrintPage -= new PrintPageEventHandler(PrintDoc_PrintPage);
         }
         catch (Exception ex)
         {
@@ -51,11 +71,29 @@ public class PrintDGV
         nextRow = 0;
     }
 
+    // the page is drawn on a bitmap in hundredths of an inch, at twice that resolution, and the
+    // bitmap on the page: Mono's printing puts text drawn on the page in other units than lines
     private static void PrintDoc_PrintPage(object sender, PrintPageEventArgs e)
     {
         Rectangle bounds = e.MarginBounds;
+        using (Bitmap page = new Bitmap(bounds.Width * 2, bounds.Height * 2))
+        {
+            page.SetResolution(100, 100);
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                g.ScaleTransform(2, 2);
+                e.HasMorePages = DrawPage(g, bounds.Width, bounds.Height);
+            }
+            e.Graphics.DrawImage(page, bounds);
+        }
+    }
+
+    // draws the header and the rows that fit; true when rows are left for another page
+    private static bool DrawPage(Graphics g, int pageWidth, int pageHeight)
+    {
         Font font = dgv.DefaultCellStyle.Font ?? dgv.Font;
-        int rowHeight = (int)font.GetHeight(e.Graphics) + 6;
+        int rowHeight = (int)font.GetHeight(g) + 6;
 
         // the visible columns share the page's width in proportion to their width in the grid
         int gridWidth = 0;
@@ -63,10 +101,10 @@ public class PrintDGV
         {
             gridWidth += col.Width;
         }
-        float scale = gridWidth > 0 ? (float)bounds.Width / gridWidth : 1;
+        float scale = gridWidth > 0 ? (float)pageWidth / gridWidth : 1;
 
-        int y = bounds.Top;
-        DrawRow(e.Graphics, font, bounds.Left, y, rowHeight, scale, null, true);
+        int y = 0;
+        DrawRow(g, font, y, rowHeight, scale, null);
         y += rowHeight;
 
         while (nextRow < dgv.Rows.Count)
@@ -74,22 +112,22 @@ public class PrintDGV
             DataGridViewRow row = dgv.Rows[nextRow];
             if (!row.IsNewRow && row.Visible)
             {
-                if (y + rowHeight > bounds.Bottom)
+                if (y + rowHeight > pageHeight)
                 {
-                    e.HasMorePages = true;
-                    return;
+                    return true;
                 }
-                DrawRow(e.Graphics, font, bounds.Left, y, rowHeight, scale, row, false);
+                DrawRow(g, font, y, rowHeight, scale, row);
                 y += rowHeight;
             }
             nextRow++;
         }
-        e.HasMorePages = false;
+        return false;
     }
 
-    private static void DrawRow(Graphics g, Font font, int left, int y, int height, float scale, DataGridViewRow row, bool header)
+    // one row of cells, or the column headers when row is null
+    private static void DrawRow(Graphics g, Font font, int y, int height, float scale, DataGridViewRow row)
     {
-        float x = left;
+        float x = 0;
         foreach (DataGridViewColumn col in columns)
         {
             float width = col.Width * scale;
@@ -100,7 +138,7 @@ public class PrintDGV
             format.FormatFlags = StringFormatFlags.NoWrap;
             string text;
             Font cellFont = font;
-            if (header)
+            if (row == null)
             {
                 text = col.HeaderText;
                 g.FillRectangle(Brushes.LightGray, cellBounds);
