@@ -199,10 +199,6 @@ namespace NorbeRix
             {
                 returnVal = "Please enter the " + fieldName + ".";
             }
-            else if (wholeNumber && !Int64.TryParse(t.Text, out y))
-            {
-                returnVal = fieldName + " must be a whole number.";
-            }
             else if (!Decimal.TryParse(t.Text, out x))
             {
                 returnVal = fieldName + " must be a numeric value.";
@@ -210,6 +206,10 @@ namespace NorbeRix
             else if (x < 0)
             {
                 returnVal = fieldName + " must be a positive number.";
+            }
+            else if (wholeNumber && !Int64.TryParse(t.Text, out y))
+            {
+                returnVal = fieldName + " must be a whole number.";
             }
             if (returnVal != null)
             {

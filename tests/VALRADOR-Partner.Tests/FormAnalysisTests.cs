@@ -1,0 +1,76 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NorbeRix.Tests
+{
+    public class FormAnalysisTests : FormTestBase
+    {
+        private FormAnalysis OpenAnalysis()
+        {
+            StartSplash().NewAnalysis(PropertyFile);
+            return Open<FormAnalysis>();
+        }
+
+        [Fact]
+        public void EditedLoanRowGetsItsMonthlyPayment()
+        {
+            FormAnalysis analysis = OpenAnalysis();
+            EditCell(analysis, "dataGridViewMortgages", 0, "colLender", "First Bank");
+            EditCell(analysis, "dataGridViewMortgages", 0, "colAmount", "200000");
+            EditCell(analysis, "dataGridViewMortgages", 0, "colTerm", "30");
+            EditCell(analysis, "dataGridViewMortgages", 0, "colRate", "6");
+            DataGridViewRow loan = Get<DataGridView>(analysis, "dataGridViewMortgages").Rows[0];
+            Assert.Equal(1199.10, Math.Round(Convert.ToDouble(loan.Cells["colPayment"].Value), 2));
+
+            EditCell(analysis, "dataGridViewMortgages", 0, "colIntOnly", true);
+            Assert.Equal(1000.0, Math.Round(Convert.ToDouble(loan.Cells["colPayment"].Value), 2));
+        }
+
+        [Fact]
+        public void CalculateFillsOutOfPocketWithOutlaysLessLoans()
+        {
+            FormAnalysis analysis = OpenAnalysis();
+            SetText(analysis, "txtSellingPrice", "200000");
+            SetText(analysis, "txtClosingCosts", "5000");
+            SetText(analysis, "txtAcquisition", "1000");
+            SetText(analysis, "txtRehab", "4000");
+            EditCell(analysis, "dataGridViewMortgages", 0, "colAmount", "120000");
+            EditCell(analysis, "dataGridViewMortgages", 1, "colAmount", "40000");
+
+            Click(analysis, "cmdCalc");
+
+            Assert.Equal("50000", Get<TextBox>(analysis, "txtOutOfPocket").Text);
+        }
+
+        [Fact]
+        public void ValidationRefusesEmptyNonNumericAndUnbalancedEntries()
+        {
+            FormAnalysis analysis = OpenAnalysis();
+            SetText(analysis, "txtPropertyDescription", "Elm Street duplex");
+            SetText(analysis, "txtUnits", "2");
+            SetText(analysis, "txtSellingPrice", "200000");
+            SetText(analysis, "txtOutOfPocket", "200000");
+            Assert.Null(Call(analysis, "ValidateControls"));
+
+            SetText(analysis, "txtPropertyDescription", "");
+            Assert.Equal("Please enter a Property Description or Name.", Call(analysis, "ValidateControls"));
+            SetText(analysis, "txtPropertyDescription", "Elm Street duplex");
+
+            SetText(analysis, "txtUnits", "two");
+            Assert.Equal("Number of Units must be a numeric value.", Call(analysis, "ValidateControls"));
+            SetText(analysis, "txtUnits", "2");
+
+            SetText(analysis, "txtClosingCosts", "some");
+            Assert.Equal("Closing Costs must be a numeric value.", Call(analysis, "ValidateControls"));
+            SetText(analysis, "txtClosingCosts", "0");
+
+            EditCell(analysis, "dataGridViewMortgages", 0, "colLender", "First Bank");
+            Assert.Equal("Please fill out each column for each mortgage you entered.", Call(analysis, "ValidateControls"));
+            EditCell(analysis, "dataGridViewMortgages", 0, "colAmount", "160000");
+            EditCell(analysis, "dataGridViewMortgages", 0, "colTerm", "30");
+            EditCell(analysis, "dataGridViewMortgages", 0, "colRate", "6");
+            Assert.StartsWith("The total amount of outlays", (string)Call(analysis, "ValidateControls"));
+        }
+    }
+}

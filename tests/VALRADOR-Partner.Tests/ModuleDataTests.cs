@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace NorbeRix.Tests
+{
+    public class ModuleDataTests : FormTestBase
+    {
+        // a property open in step 1, then the module that its button names
+        private T OpenModule<T>(string button) where T : Form
+        {
+            StartSplash().NewAnalysis(PropertyFile);
+            Click(Open<FormAnalysis>(), button);
+            return Open<T>();
+        }
+
+        [Fact]
+        public void DetailDialogEditsAHiddenColumnThatContactsSaves()
+        {
+            StartSplash().NewAnalysis(PropertyFile);
+            GlobalValues.Contacts.Add(new Contact { NameLast = "Smith", NameFirst = "John" });
+            Click(Open<FormAnalysis>(), "cmdContacts");
+            FormContacts contacts = Open<FormContacts>();
+            DataGridViewRow row = Get<DataGridView>(contacts, "dataGridViewContacts").Rows[0];
+
+            FormContactDetail detail = new FormContactDetail(row);
+            Assert.Equal("Smith", detail.Controls["txtnameLast"].Text);
+            detail.Controls["txtaddress"].Text = "12 Elm Street";
+            Call(detail, "cmdOK_Click", null, EventArgs.Empty);
+
+            Assert.Equal(DialogResult.OK, detail.DialogResult);
+            Assert.Equal("12 Elm Street", row.Cells["address"].Value);
+            Call(contacts, "SaveFormDataToValueObject");
+            Contact saved = (Contact)Assert.Single(GlobalValues.Contacts);
+            Assert.Equal("12 Elm Street", saved.Address);
+            Assert.Equal("Smith", saved.NameLast);
+        }
+
+        [Fact]
+        public void DetailDialogOnTheNewRowAddsAContact()
+        {
+            FormContacts contacts = OpenModule<FormContacts>("cmdContacts");
+            DataGridView grid = Get<DataGridView>(contacts, "dataGridViewContacts");
+
+            FormContactDetail detail = new FormContactDetail(grid.Rows[grid.NewRowIndex]);
+            detail.Controls["txtnameLast"].Text = "Jones";
+            Call(detail, "cmdOK_Click", null, EventArgs.Empty);
+
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("Jones", grid.Rows[0].Cells["nameLast"].Value);
+        }
+
+        [Fact]
+        public void NotesModuleSavesTasksAndNotes()
+        {
+            FormNotes notes = OpenModule<FormNotes>("cmdNotes");
+            EditCell(notes, "dataGridViewTasks", 0, "task", "Get inspection");
+            EditCell(notes, "dataGridViewTasks", 0, "dueDate", new DateTime(2026, 12, 31));
+            EditCell(notes, "dataGridViewNotes", 0, "note", "Roof is new");
+
+            Click(notes, "cmdHome");
+
+            Task task = (Task)Assert.Single(GlobalValues.Tasks);
+            Assert.Equal("Get inspection", task.Description);
+            Assert.Equal(new DateTime(2026, 12, 31), task.DueDate);
+            Assert.Equal("Roof is new", ((Note)Assert.Single(GlobalValues.Notes)).NoteText);
+            XmlDocument xml = new XmlDocument();
+            xml.Load(PropertyFile);
+            Assert.Equal("Get inspection", ((XmlElement)xml.SelectSingleNode("/ROOT/Tasks/Task")).GetAttribute("Description"));
+        }
+
+        [Fact]
+        public void DocsModuleImportsFilesAndSavesWebPages()
+        {
+            string original = Path.Combine(Folder, "inspection.txt");
+            File.WriteAllText(original, "inspection report");
+            FormDocs docs = OpenModule<FormDocs>("cmdDocs");
+
+            Call(docs, "ImportFile", Get<DataGridView>(docs, "dataGridViewDocuments"), original);
+            Call(docs, "ImportFile", Get<DataGridView>(docs, "dataGridViewPhotos"), original);
+            EditCell(docs, "dataGridViewWebPages", 0, "webPageName", "Listing");
+            EditCell(docs, "dataGridViewWebPages", 0, "url", "http://localhost/listing");
+            Click(docs, "cmdHome");
+
+            string copy = Path.Combine(Folder, "house", "inspection.txt");
+            Assert.Equal("inspection report", File.ReadAllText(copy));
+            Document doc = (Document)Assert.Single(GlobalValues.Documents);
+            Assert.Equal(new[] { "inspection.txt", original, copy }, new[] { doc.DocumentName, doc.PathFileNameOriginal, doc.PathFileNameImported });
+            Assert.Equal(copy, ((Photo)Assert.Single(GlobalValues.Photos)).PathFileNameImported);
+            WebPage page = (WebPage)Assert.Single(GlobalValues.WebPages);
+            Assert.Equal(new[] { "Listing", "http://localhost/listing" }, new[] { page.WebPageName, page.Url });
+        }
+    }
+}
