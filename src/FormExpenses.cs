@@ -34,21 +34,14 @@ namespace NorbeRix
                 _isFormClosedByCommandButton = true;
                 this.Close();
 
-                if (cfrmCaller.Name.Equals("FormSplash"))
+                // FormAnalysis opened this form: locate the home screen and show it
+                FormCollection fc = Application.OpenForms;
+                foreach (Form frm in fc)
                 {
-                    cfrmCaller.Show();
-                    cfrmCaller.Activate();
-                }
-                else
-                {
-                    FormCollection fc = Application.OpenForms;
-                    foreach (Form frm in fc)
+                    if (frm.Name.Equals("FormSplash"))
                     {
-                        if (frm.Name.Equals("FormSplash"))
-                        {
-                            fc[0].Show();
-                            fc[0].Activate();
-                        }
+                        fc[0].Show();
+                        fc[0].Activate();
                     }
                 }
             }
