@@ -15,6 +15,8 @@ namespace NorbeRix
         public FormContactDetail(DataGridViewRow row)
         {
             _row = row;
+            // the double-click leaves a cell in edit mode: ended later, it would write its old text over the dialog's
+            _row.DataGridView.EndEdit();
             InitializeComponent();
             this.Text = Utils.getFormTitle();
         }

@@ -17,25 +17,30 @@ namespace NorbeRix.Tests
         }
 
         [Fact]
-        public void DetailDialogEditsAHiddenColumnThatContactsSaves()
+        public void DetailDialogEditsTheColumnInEditModeAndAHiddenOneThatContactsSaves()
         {
             StartSplash().NewAnalysis(PropertyFile);
             GlobalValues.Contacts.Add(new Contact { NameLast = "Smith", NameFirst = "John" });
             Click(Open<FormAnalysis>(), "cmdContacts");
             FormContacts contacts = Open<FormContacts>();
-            DataGridViewRow row = Get<DataGridView>(contacts, "dataGridViewContacts").Rows[0];
+            DataGridView grid = Get<DataGridView>(contacts, "dataGridViewContacts");
+            DataGridViewRow row = grid.Rows[0];
+            grid.CurrentCell = row.Cells["nameFirst"];
+            Assert.True(grid.BeginEdit(false));   // as the double-click leaves it
 
             FormContactDetail detail = new FormContactDetail(row);
             Assert.Equal("Smith", detail.Controls["txtnameLast"].Text);
+            detail.Controls["txtnameFirst"].Text = "Jack";
             detail.Controls["txtaddress"].Text = "12 Elm Street";
             Call(detail, "cmdOK_Click", null, EventArgs.Empty);
+            grid.CurrentCell = grid.Rows[1].Cells["nameFirst"];
 
             Assert.Equal(DialogResult.OK, detail.DialogResult);
+            Assert.Equal("Jack", row.Cells["nameFirst"].Value);
             Assert.Equal("12 Elm Street", row.Cells["address"].Value);
             Call(contacts, "SaveFormDataToValueObject");
             Contact saved = (Contact)Assert.Single(GlobalValues.Contacts);
-            Assert.Equal("12 Elm Street", saved.Address);
-            Assert.Equal("Smith", saved.NameLast);
+            Assert.Equal(new[] { "Smith", "Jack", "12 Elm Street" }, new[] { saved.NameLast, saved.NameFirst, saved.Address });
         }
 
         [Fact]
