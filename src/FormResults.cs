@@ -177,6 +177,7 @@ namespace NorbeRix
                 
                 this.dataGridViewResults[4, 5].Value = "CAP Rate:";
                 this.dataGridViewResults[5, 5].Value = dblNOI / GlobalValues.PropertyPrice * 100;
+                this.dataGridViewResults.AutoResizeColumns();
             }
 			catch (Exception e)
             {
@@ -342,6 +343,7 @@ namespace NorbeRix
                 this.dataGridViewResults[5, 3].Value = GlobalValues.PropertyPrice / Convert.ToDouble(this.dataGridViewResults[3, 0].Value);
                 this.dataGridViewResults[5, 4].Value = dblCashFlow / Convert.ToDouble(GlobalValues.DownPayment) * 100;
                 this.dataGridViewResults[5, 5].Value = (dblNOI + this.cdblMaintenance) / GlobalValues.PropertyPrice * 100;
+                this.dataGridViewResults.AutoResizeColumns();
             }
 			catch (Exception e)
             {

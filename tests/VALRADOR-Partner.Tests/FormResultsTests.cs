@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -58,6 +59,11 @@ namespace NorbeRix.Tests
             Assert.Equal(219.36, Cell(results, 5, 1));     // a unit, a month
             Assert.Equal(13.1616, Cell(results, 5, 4));    // ROI
             Assert.Equal(8.388, Cell(results, 5, 5));      // CAP rate
+            DataGridView grid = Get<DataGridView>(results, "dataGridViewResults");
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                Assert.True(column.Width >= grid.Rows.Cast<DataGridViewRow>().Max(r => r.Cells[column.Index].PreferredSize.Width));
+            }
         }
 
         [Fact]
