@@ -435,6 +435,15 @@ namespace NorbeRix
                 String strWhatIf = "Editable cells will become yellow.  Change values in any yellow cell to see the" +
                     " effect on your results.  The Reset Data button will set all data back to their original values.";
                 Utils.DisplayMessage(strWhatIf, "Attention:", System.Windows.Forms.MessageBoxIcon.Asterisk);
+                // Mono edits no cell of a ReadOnly column: open the columns, and lock their cells but the yellow ones
+                foreach (int intCol in new int[] { 1, 3 })
+                {
+                    this.dataGridViewResults.Columns[intCol].ReadOnly = false;
+                    foreach (DataGridViewRow row in this.dataGridViewResults.Rows)
+                    {
+                        row.Cells[intCol].ReadOnly = true;
+                    }
+                }
                 for (int intRow = 1; intRow <= GlobalValues.Expenses.Count; intRow++)
                 {
                     this.dataGridViewResults[1, (7 + intRow)].Style.BackColor = System.Drawing.Color.Yellow;
@@ -454,6 +463,8 @@ namespace NorbeRix
             try
             {
                 this.popDataGrid();
+                this.dataGridViewResults.Columns[1].ReadOnly = true;
+                this.dataGridViewResults.Columns[3].ReadOnly = true;
                 for (int intRow = 1; intRow <=  GlobalValues.Expenses.Count; intRow++)
                 {
                     this.dataGridViewResults[1, (7 + intRow)].ReadOnly = true;

@@ -101,17 +101,30 @@ namespace NorbeRix.Tests
         }
 
         [Fact]
-        public void WhatIfGrossRecalculatesTheResults()
+        public void WhatIfGrossTypedIntoTheGridRecalculatesTheResults()
         {
             FormResults results = OpenResults();
             DataGridView grid = Get<DataGridView>(results, "dataGridViewResults");
-            grid[3, 0].Value = "30000";
-            Call(results, "dataGridViewResults_CellEndEdit", grid, new DataGridViewCellEventArgs(3, 0));
+            AnswerMessageBox(() => Click(results, "cmdWhatIf"));
+            grid.CurrentCell = grid[3, 0];
+            Assert.True(grid.BeginEdit(false));
+            grid.EditingControl.Text = "30000";
+            grid.EndEdit();
 
             Assert.Equal(1500, Cell(results, 1, 2));
             Assert.Equal(2280, Cell(results, 2, 6));
             Assert.Equal(22020, Cell(results, 3, 12));
             Assert.Equal(10508.64, Cell(results, 3, 15));
+            grid.CurrentCell = grid[3, 12];
+            Assert.False(grid.BeginEdit(false));   // only the yellow cells take a change
+
+            Click(results, "cmdReset");
+            Assert.Equal(24000, Cell(results, 3, 0));
+            foreach (DataGridViewCell cell in new[] { grid[3, 0], grid[3, 12] })
+            {
+                grid.CurrentCell = cell;
+                Assert.False(grid.BeginEdit(false));   // locked again, yellow or not
+            }
         }
     }
 }

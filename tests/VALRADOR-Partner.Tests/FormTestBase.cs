@@ -67,6 +67,23 @@ namespace NorbeRix.Tests
             Get<Button>(form, button).PerformClick();
         }
 
+        // does what shows a message box, and closes the box as a user pressing OK would
+        protected static void AnswerMessageBox(Action action)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
         protected static void SetText(Form form, string textBox, string text)
         {
             Get<TextBox>(form, textBox).Text = text;
