@@ -358,7 +358,7 @@ namespace NorbeRix
                 this.cmdMaintenance.Text = "Apply Maintenance";
                 if (this.cmd50Rule.Text == "Apply 50% Rule")
                 {
-                    this.cdblMaintenance = (cdblNOI - Convert.ToDouble(this.cdblGrossAnnual) / 2) * (-1);
+                    this.cdblMaintenance = (cdblNOI - Convert.ToDouble(this.dataGridViewResults[3, 0].Value) / 2) * (-1);
                     this.dataGridViewResults[0, (7 + GlobalValues.Expenses.Count + 4)].Value = "Maintenance (based on 50% Rule):";
                     this.dataGridViewResults[3, (7 + GlobalValues.Expenses.Count + 4)].Value = this.cdblMaintenance;
                     this.setCellItalic(0, (7 + GlobalValues.Expenses.Count + 4));
@@ -462,6 +462,7 @@ namespace NorbeRix
         {
             try
             {
+                this.cdblMaintenance = 0;
                 this.popDataGrid();
                 this.dataGridViewResults.Columns[1].ReadOnly = true;
                 this.dataGridViewResults.Columns[3].ReadOnly = true;

@@ -118,6 +118,10 @@ namespace NorbeRix.Tests
             grid.CurrentCell = grid[3, 12];
             Assert.False(grid.BeginEdit(false));   // only the yellow cells take a change
 
+            Click(results, "cmd50Rule");                  // half of the edited gross
+            Assert.Equal(-7020, Cell(results, 3, 13));
+            Assert.Equal(3488.64, Cell(results, 3, 15));
+
             Click(results, "cmdReset");
             Assert.Equal(24000, Cell(results, 3, 0));
             foreach (DataGridViewCell cell in new[] { grid[3, 0], grid[3, 12] })
@@ -125,6 +129,13 @@ namespace NorbeRix.Tests
                 grid.CurrentCell = cell;
                 Assert.False(grid.BeginEdit(false));   // locked again, yellow or not
             }
+
+            AnswerMessageBox(() => Click(results, "cmdWhatIf"));
+            grid.CurrentCell = grid[3, 0];
+            Assert.True(grid.BeginEdit(false));
+            grid.EditingControl.Text = "24000";
+            grid.EndEdit();
+            Assert.Equal(5264.64, Cell(results, 3, 15));   // the reset maintenance stays out
         }
     }
 }
