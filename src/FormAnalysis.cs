@@ -109,10 +109,10 @@ namespace NorbeRix
                                 }
                                 else
                                 {
-                                    double x;
-                                    if (!Double.TryParse(c1.Text, out x))
+                                    Int64 x;
+                                    if (!Int64.TryParse(c1.Text, out x))
                                     {
-                                        returnVal = "Purchase Price must be a numeric value.";
+                                        returnVal = "Purchase Price must be a whole number.";
                                         Utils.FocusTextBoxAndSelectText((TextBox)c1);
 
                                     }
@@ -342,7 +342,7 @@ namespace NorbeRix
                                 returnVal = "Interest Rate must be numeric.";
                                 dataGridViewMortgages.Focus();
                             }
-                            else if (x < 1)
+                            else if (x <= 0)
                             {
                                 returnVal = "Interest Rate must be a positive number.";
                                 dataGridViewMortgages.Focus();
@@ -359,9 +359,9 @@ namespace NorbeRix
                 if (returnVal == null)
                 {
                     // verify that sources of funds is equal to total outlays
-                    if ((mortgageSum + Convert.ToDouble(txtOutOfPocket.Text)) !=
-                        (Convert.ToDouble(txtSellingPrice.Text) + Convert.ToDouble(txtClosingCosts.Text) +
-                        Convert.ToDouble(txtRehab.Text) + Convert.ToDouble(txtAcquisition.Text)))
+                    if (Math.Round(mortgageSum + Convert.ToDouble(txtOutOfPocket.Text), 2) !=
+                        Math.Round(Convert.ToDouble(txtSellingPrice.Text) + Convert.ToDouble(txtClosingCosts.Text) +
+                        Convert.ToDouble(txtRehab.Text) + Convert.ToDouble(txtAcquisition.Text), 2))
                     {
                         returnVal = "The total amount of outlays (Purchase Price + Closing Costs + Repairs + Other Costs) " +
                             "must be equal to the total amount of Funds (all mortgages plus Out-Of-Pocket). " +

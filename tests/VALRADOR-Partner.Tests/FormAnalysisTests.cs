@@ -65,6 +65,16 @@ namespace NorbeRix.Tests
             Assert.Equal("Closing Costs must be a numeric value.", Call(analysis, "ValidateControls"));
             SetText(analysis, "txtClosingCosts", "0");
 
+            SetText(analysis, "txtSellingPrice", "199999.50");   // kept in whole dollars
+            Assert.Equal("Purchase Price must be a whole number.", Call(analysis, "ValidateControls"));
+            SetText(analysis, "txtSellingPrice", "200000");
+            SetText(analysis, "txtClosingCosts", "1000.10");
+            SetText(analysis, "txtAcquisition", "0.20");
+            SetText(analysis, "txtOutOfPocket", "201000.30");    // balanced to the cent
+            Assert.Null(Call(analysis, "ValidateControls"));
+            SetText(analysis, "txtClosingCosts", "0");
+            SetText(analysis, "txtAcquisition", "0");
+
             EditCell(analysis, "dataGridViewMortgages", 0, "colLender", "First Bank");
             Assert.Equal("Please fill out each column for each mortgage you entered.", Call(analysis, "ValidateControls"));
             EditCell(analysis, "dataGridViewMortgages", 0, "colAmount", "160000");
