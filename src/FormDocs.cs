@@ -413,13 +413,18 @@ namespace NorbeRix
         }
 
         //copies the file into the folder beside the property's XML file, named after that file,
-        //and adds a row with its name, its original path and the copy's path
+        //under a name that no earlier copy there has, and adds a row with its name, its original
+        //path and the copy's path
         private void ImportFile(DataGridView grid, string pathFileName)
         {
             string folder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(GlobalValues.XmlFilePath)),
                 Path.GetFileNameWithoutExtension(GlobalValues.XmlFilePath));
             Directory.CreateDirectory(folder);
             string copy = Path.Combine(folder, Path.GetFileName(pathFileName));
+            for (int i = 2; File.Exists(copy); i++)
+            {
+                copy = Path.Combine(folder, Path.GetFileNameWithoutExtension(pathFileName) + " (" + i + ")" + Path.GetExtension(pathFileName));
+            }
             File.Copy(pathFileName, copy, true);
             grid.Rows.Add(Path.GetFileName(pathFileName), pathFileName, copy);
             this._isDirty = true;

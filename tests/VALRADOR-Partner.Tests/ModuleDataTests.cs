@@ -81,10 +81,12 @@ namespace NorbeRix.Tests
         {
             string original = Path.Combine(Folder, "inspection.txt");
             File.WriteAllText(original, "inspection report");
+            string other = Path.Combine(Directory.CreateDirectory(Path.Combine(Folder, "photos")).FullName, "inspection.txt");
+            File.WriteAllText(other, "photo of the report");
             FormDocs docs = OpenModule<FormDocs>("cmdDocs");
 
             Call(docs, "ImportFile", Get<DataGridView>(docs, "dataGridViewDocuments"), original);
-            Call(docs, "ImportFile", Get<DataGridView>(docs, "dataGridViewPhotos"), original);
+            Call(docs, "ImportFile", Get<DataGridView>(docs, "dataGridViewPhotos"), other);
             EditCell(docs, "dataGridViewWebPages", 0, "webPageName", "Listing");
             EditCell(docs, "dataGridViewWebPages", 0, "url", "http://localhost/listing");
             Click(docs, "cmdHome");
@@ -93,7 +95,9 @@ namespace NorbeRix.Tests
             Assert.Equal("inspection report", File.ReadAllText(copy));
             Document doc = (Document)Assert.Single(GlobalValues.Documents);
             Assert.Equal(new[] { "inspection.txt", original, copy }, new[] { doc.DocumentName, doc.PathFileNameOriginal, doc.PathFileNameImported });
-            Assert.Equal(copy, ((Photo)Assert.Single(GlobalValues.Photos)).PathFileNameImported);
+            string photoCopy = ((Photo)Assert.Single(GlobalValues.Photos)).PathFileNameImported;
+            Assert.Equal(Path.Combine(Folder, "house", "inspection (2).txt"), photoCopy);
+            Assert.Equal("photo of the report", File.ReadAllText(photoCopy));
             WebPage page = (WebPage)Assert.Single(GlobalValues.WebPages);
             Assert.Equal(new[] { "Listing", "http://localhost/listing" }, new[] { page.WebPageName, page.Url });
         }
