@@ -27,7 +27,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;
@@ -65,7 +68,10 @@ namespace NorbeRix
 
                 if (errorMessage == null)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();  // write to xml file after each page request
 
                     FormExpenses f = new FormExpenses(this);
@@ -581,7 +587,7 @@ namespace NorbeRix
             }
         }
 
-        private void SaveFormDataToValueObject()
+        private bool SaveFormDataToValueObject()
         {
             try
             {
@@ -622,7 +628,7 @@ namespace NorbeRix
                     if (dataGridViewMortgages.Rows.Count > recCount)
                     {
                         Mortgage m = new Mortgage();
-                        m.Lender = dgvr.Cells["colLender"].Value.ToString();
+                        m.Lender = Convert.ToString(dgvr.Cells["colLender"].Value);
                         m.Amount = Convert.ToDecimal(dgvr.Cells["colAmount"].Value);
                         m.TermYears = Convert.ToInt32(dgvr.Cells["colTerm"].Value);
                         m.InterestRate = Convert.ToDecimal(dgvr.Cells["colRate"].Value);
@@ -633,10 +639,12 @@ namespace NorbeRix
                     }
                 }
 
+                return true;
             }
             catch (Exception ex)
             {
                 Utils.HandleError(ex);
+                return false;
             }
         }
 
@@ -679,7 +687,10 @@ namespace NorbeRix
         {
             if (_isDirty || GlobalValues.IsBrandNew)
             {
-                SaveFormDataToValueObject();
+                if (!SaveFormDataToValueObject())
+                {
+                    return;
+                }
                 Utils.saveAndWriteFile();
             }
             Application.Exit();
@@ -702,7 +713,11 @@ namespace NorbeRix
                             }
                             else if (cancelButtonPressed == DialogResult.Yes)
                             {
-                                SaveFormDataToValueObject();
+                                if (!SaveFormDataToValueObject())
+                                {
+                                    e.Cancel = true;
+                                    return;
+                                }
                                 Utils.saveAndWriteFile();
                                 Utils.DisplayMessage("Data Saved.  Bye!", "Attention:", MessageBoxIcon.Information);
                                 Application.Exit();
@@ -740,7 +755,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;
@@ -758,7 +776,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;
@@ -776,7 +797,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;

@@ -28,7 +28,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;
@@ -59,7 +62,10 @@ namespace NorbeRix
 
                 if (errorMessage == null)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();  // write to xml file after each page request
 
                     FormResults f = new FormResults(this);
@@ -84,7 +90,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;
@@ -253,7 +262,7 @@ namespace NorbeRix
             }
         }
 
-        private void SaveFormDataToValueObject()
+        private bool SaveFormDataToValueObject()
         {
             try
             {
@@ -308,10 +317,12 @@ namespace NorbeRix
                         GlobalValues.Expenses.Add(exp);
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 Utils.HandleError(ex);
+                return false;
             }
         }
 
@@ -354,7 +365,11 @@ namespace NorbeRix
                             }
                             else if (cancelButtonPressed == DialogResult.Yes)
                             {
-                                SaveFormDataToValueObject();
+                                if (!SaveFormDataToValueObject())
+                                {
+                                    e.Cancel = true;
+                                    return;
+                                }
                                 Utils.saveAndWriteFile();
                                 Utils.DisplayMessage("Data Saved.  Bye!", "Attention:", MessageBoxIcon.Information);
                                 Application.Exit();
@@ -406,7 +421,10 @@ namespace NorbeRix
             {
                 if (_isDirty || GlobalValues.IsBrandNew)
                 {
-                    SaveFormDataToValueObject();
+                    if (!SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;

@@ -207,7 +207,10 @@ namespace NorbeRix
         {
             //Save to disk, then close form - using a dirty flag
             if (this._isDirty || GlobalValues.IsBrandNew) {
-                this.SaveFormDataToValueObject();
+                if (!this.SaveFormDataToValueObject())
+                {
+                    return;
+                }
                 Utils.saveAndWriteFile();
             }
             //mark as being closed by calling control button
@@ -279,7 +282,7 @@ namespace NorbeRix
             }
         }
 
-        private void SaveFormDataToValueObject()
+        private bool SaveFormDataToValueObject()
         {
             //This data comes in from the form.  We move it into the underlying data storage
             GlobalValues.IsBrandNew = false;
@@ -340,10 +343,12 @@ namespace NorbeRix
 
                     }
                 }
+                return true;
             }
             catch (Exception Ex)
             {
                 Utils.HandleError(Ex);
+                return false;
             }
         } //SaveFormDataToValueObject
 
@@ -365,7 +370,11 @@ namespace NorbeRix
                     }
                     else if (dlgRes == DialogResult.Yes)
                     {
-                        this.SaveFormDataToValueObject();
+                        if (!this.SaveFormDataToValueObject())
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         Utils.saveAndWriteFile();
 
                         Utils.DisplayMessage("Data Saved.  Bye!", "Attention:", MessageBoxIcon.Information);
@@ -416,7 +425,10 @@ namespace NorbeRix
             {
                 if (this._isDirty || GlobalValues.IsBrandNew)
                 {
-                    this.SaveFormDataToValueObject();
+                    if (!this.SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 _isFormClosedByCommandButton = true;
@@ -435,7 +447,10 @@ namespace NorbeRix
             {
                 if (this._isDirty || GlobalValues.IsBrandNew)
                 {
-                    this.SaveFormDataToValueObject();
+                    if (!this.SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 this._isFormClosedByCommandButton = true;
@@ -454,7 +469,10 @@ namespace NorbeRix
             {
                 if (this._isDirty || GlobalValues.IsBrandNew)
                 {
-                    this.SaveFormDataToValueObject();
+                    if (!this.SaveFormDataToValueObject())
+                    {
+                        return;
+                    }
                     Utils.saveAndWriteFile();
                 }
                 this._isFormClosedByCommandButton = true;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace NorbeRix.Tests
@@ -81,6 +82,24 @@ namespace NorbeRix.Tests
             EditCell(analysis, "dataGridViewMortgages", 0, "colTerm", "30");
             EditCell(analysis, "dataGridViewMortgages", 0, "colRate", "6");
             Assert.StartsWith("The total amount of outlays", (string)Call(analysis, "ValidateControls"));
+        }
+
+        [Fact]
+        public void HomeWithAnUnreadableLoanKeepsTheFormAndTheSavedFile()
+        {
+            GlobalValues.Mortgages.Add(new Mortgage { Lender = "First Bank", Amount = 160000, TermYears = 30, InterestRate = 6, MonthlyPayment = 959.28m });
+            Utils.saveAndWriteFile();
+            StartSplash().OpenAnalysis(PropertyFile);
+            FormAnalysis analysis = Open<FormAnalysis>();
+            SetText(analysis, "txtPropertyDescription", "Elm Street duplex");
+            AnswerMessageBox(() => EditCell(analysis, "dataGridViewMortgages", 0, "colAmount", "lots"));
+            AnswerMessageBox(() => Click(analysis, "cmdHome"));
+
+            Assert.True(analysis.Visible);
+            XmlDocument xml = new XmlDocument();
+            xml.Load(PropertyFile);
+            Assert.Equal("", xml.SelectSingleNode("/ROOT/PropertyDescription").InnerText);
+            Assert.Equal(1, xml.SelectNodes("/ROOT/Mortgages/Mortgage").Count);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -14,6 +15,43 @@ namespace NorbeRix.Tests
             StartSplash().NewAnalysis(PropertyFile);
             Click(Open<FormAnalysis>(), button);
             return Open<T>();
+        }
+
+        // a saved property with a row in every grid, opened in step 1, then the form that the button opens
+        private Form OpenSavedProperty(string button)
+        {
+            GlobalValues.PropertyDescription = "Elm Street duplex";
+            GlobalValues.NumUnits = 2;
+            GlobalValues.PropertyPrice = 200000;
+            GlobalValues.DownPayment = 40000;
+            GlobalValues.Mortgages.Add(new Mortgage { Lender = "First Bank", Amount = 160000, TermYears = 30, InterestRate = 6, MonthlyPayment = 959.28m });
+            GlobalValues.Expenses.Add(new Expense { ExpenseName = "Taxes", ExpenseAmount = 3000, Frequency = 1 });
+            GlobalValues.Tasks.Add(new Task { Description = "Get inspection", DueDate = new DateTime(2026, 12, 31) });
+            GlobalValues.Notes.Add(new Note { NoteText = "Roof is new" });
+            GlobalValues.Contacts.Add(new Contact { NameLast = "Smith" });
+            GlobalValues.WebPages.Add(new WebPage { WebPageName = "Listing", Url = "http://localhost/listing" });
+            Utils.saveAndWriteFile();
+            StartSplash().OpenAnalysis(PropertyFile);
+            Form form = Open<FormAnalysis>();
+            if (button.Length > 0)
+            {
+                Click(form, button);
+                form = Application.OpenForms.Cast<Form>().Last();
+            }
+            return form;
+        }
+
+        [Fact]
+        public void HomeWithAnUnreadableDueDateKeepsTheNotesAndTheSavedTasks()
+        {
+            Form notes = OpenSavedProperty("cmdNotes");
+            EditCell(notes, "dataGridViewTasks", 0, "dueDate", "someday");
+            AnswerMessageBox(() => Click(notes, "cmdHome"));
+
+            Assert.True(notes.Visible);
+            XmlDocument xml = new XmlDocument();
+            xml.Load(PropertyFile);
+            Assert.Equal(1, xml.SelectNodes("/ROOT/Tasks/Task").Count);
         }
 
         [Fact]
