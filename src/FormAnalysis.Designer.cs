@@ -268,6 +268,7 @@ namespace NorbeRix
             this.dataGridViewMortgages.Size = new System.Drawing.Size(473, 104);
             this.dataGridViewMortgages.TabIndex = 6;
             this.dataGridViewMortgages.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewMortgages_CellEndEdit);
+            this.dataGridViewMortgages.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridViewMortgages_RowsRemoved);
             // 
             // colLender
             // 

@@ -423,6 +423,11 @@ namespace NorbeRix
             }
         }
 
+        private void dataGridViewMortgages_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            _isDirty = true;
+        }
+
         private void cmdCalc_Click(object sender, EventArgs e)
         {
             string returnVal = null;

@@ -108,6 +108,7 @@ namespace NorbeRix
             this.dataGridViewContacts.TabIndex = 0;
             this.dataGridViewContacts.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewContacts_CellDoubleClick);
             this.dataGridViewContacts.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewContacts_CellEndEdit);
+            this.dataGridViewContacts.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridViewContacts_RowsRemoved);
             // 
             // nameLast
             // 
@@ -439,6 +440,11 @@ namespace NorbeRix
         }
 
         private void dataGridViewContacts_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            _isDirty = true;
+        }
+
+        private void dataGridViewContacts_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             _isDirty = true;
         }

@@ -103,7 +103,7 @@ namespace NorbeRix
             this.dataGridViewDocuments.TabIndex = 0;
             this.dataGridViewDocuments.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellDoubleClick);
             this.dataGridViewDocuments.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellEndEdit);
-            this.dataGridViewDocuments.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserDeletedRow);
+            this.dataGridViewDocuments.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_RowsRemoved);
             // 
             // documentName
             // 
@@ -156,7 +156,7 @@ namespace NorbeRix
             this.dataGridViewPhotos.TabIndex = 1;
             this.dataGridViewPhotos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellDoubleClick);
             this.dataGridViewPhotos.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellEndEdit);
-            this.dataGridViewPhotos.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserDeletedRow);
+            this.dataGridViewPhotos.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_RowsRemoved);
             // 
             // photoName
             // 
@@ -197,6 +197,7 @@ namespace NorbeRix
             this.dataGridViewWebPages.TabIndex = 2;
             this.dataGridViewWebPages.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellDoubleClick);
             this.dataGridViewWebPages.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellEndEdit);
+            this.dataGridViewWebPages.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_RowsRemoved);
             // 
             // webPageName
             // 
@@ -460,7 +461,7 @@ namespace NorbeRix
             this._isDirty = true;
         }
 
-        private void dataGridView_UserDeletedRow(System.Object sender, System.Windows.Forms.DataGridViewRowEventArgs e)
+        private void dataGridView_RowsRemoved(System.Object sender, System.Windows.Forms.DataGridViewRowsRemovedEventArgs e)
         {
             this._isDirty = true;
         }

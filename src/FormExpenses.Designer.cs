@@ -345,6 +345,7 @@ namespace NorbeRix
             this.dataGridViewExpenses.Size = new System.Drawing.Size(468, 131);
             this.dataGridViewExpenses.TabIndex = 0;
             this.dataGridViewExpenses.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewExpenses_CellEndEdit);
+            this.dataGridViewExpenses.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridViewExpenses_RowsRemoved);
             // 
             // colExpenseName
             // 

@@ -348,6 +348,11 @@ namespace NorbeRix
             _isDirty = true;
         }
 
+        private void dataGridViewExpenses_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            _isDirty = true;
+        }
+
         private void FormExpenses_FormClosing(object sender, FormClosingEventArgs e)
         {
             try

@@ -77,6 +77,7 @@ namespace NorbeRix
             this.dataGridViewTasks.Size = new System.Drawing.Size(480, 133);
             this.dataGridViewTasks.TabIndex = 0;
             this.dataGridViewTasks.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTasks_CellEndEdit);
+            this.dataGridViewTasks.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_RowsRemoved);
             // 
             // task
             // 
@@ -125,6 +126,7 @@ namespace NorbeRix
             this.dataGridViewNotes.Size = new System.Drawing.Size(480, 111);
             this.dataGridViewNotes.TabIndex = 1;
             this.dataGridViewNotes.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewNotes_CellEndEdit);
+            this.dataGridViewNotes.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_RowsRemoved);
             // 
             // note
             // 
@@ -417,6 +419,12 @@ namespace NorbeRix
             //the form is closed IF there are changes that need to be saved from the grid
             this._isDirty = true;
         } //end CellEndEdit
+
+        private void dataGridView_RowsRemoved(System.Object sender, System.Windows.Forms.DataGridViewRowsRemovedEventArgs e)
+        {
+            //a row of either grid was deleted - there are changes to save too
+            this._isDirty = true;
+        }
 
         private void cmdAnalysis_Click(System.Object sender, System.EventArgs e)
         {

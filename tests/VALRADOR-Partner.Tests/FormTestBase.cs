@@ -89,6 +89,15 @@ namespace NorbeRix.Tests
             Get<TextBox>(form, textBox).Text = text;
         }
 
+        // selects a row and presses Delete, as a user does
+        protected static void DeleteRow(Form form, string grid, int row)
+        {
+            DataGridView dgv = Get<DataGridView>(form, grid);
+            dgv.CurrentCell = dgv.Rows[row].Cells[0];
+            dgv.Rows[row].Selected = true;
+            typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { Keys.Delete });
+        }
+
         // types a value into a grid cell and leaves it, as a user does
         protected static void EditCell(Form form, string grid, int row, string column, object value)
         {

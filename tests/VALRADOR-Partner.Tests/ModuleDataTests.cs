@@ -41,6 +41,24 @@ namespace NorbeRix.Tests
             return form;
         }
 
+        [Theory]
+        [InlineData("", "dataGridViewMortgages", "/ROOT/Mortgages/Mortgage")]
+        [InlineData("btnNext", "dataGridViewExpenses", "/ROOT/Expenses/Expense")]
+        [InlineData("cmdNotes", "dataGridViewTasks", "/ROOT/Tasks/Task")]
+        [InlineData("cmdNotes", "dataGridViewNotes", "/ROOT/Notes/Note")]
+        [InlineData("cmdContacts", "dataGridViewContacts", "/ROOT/Contacts/Contact")]
+        [InlineData("cmdDocs", "dataGridViewWebPages", "/ROOT/WebPages/WebPage")]
+        public void DeletedRowIsSavedByHome(string button, string grid, string rows)
+        {
+            Form form = OpenSavedProperty(button);
+            DeleteRow(form, grid, 0);
+            Click(form, "cmdHome");
+
+            XmlDocument xml = new XmlDocument();
+            xml.Load(PropertyFile);
+            Assert.Empty(xml.SelectNodes(rows));
+        }
+
         [Fact]
         public void HomeWithAnUnreadableDueDateKeepsTheNotesAndTheSavedTasks()
         {
