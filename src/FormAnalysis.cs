@@ -48,8 +48,8 @@ namespace NorbeRix
                     {
                         if (frm.Name.Equals("FormSplash"))
                         {
-                            fc[0].Show();
-                            fc[0].Activate();
+                            frm.Show();
+                            frm.Activate();
                         }
                     }
                 }
@@ -826,6 +826,7 @@ namespace NorbeRix
                 p.EnableRaisingEvents = false;
                 p.StartInfo.FileName = Application.StartupPath + "/help/help_initial-costs-window.html";
                 p.Start();
+                p.Dispose();
             }
             catch (Exception ex)
             {

@@ -293,8 +293,8 @@ namespace NorbeRix
                 {
                     if (f.Name.Equals("FormSplash"))
                     {
-                        openFrms[0].Show();
-                        openFrms[0].Activate();
+                        f.Show();
+                        f.Activate();
                     }
                 }
             }
@@ -463,11 +463,13 @@ namespace NorbeRix
         {
             try
             {
-                FormContactDetail frmCD = new FormContactDetail(dataGridViewContacts.CurrentRow);
-                DialogResult result = frmCD.ShowDialog();
-                if (result == DialogResult.OK)
+                using (FormContactDetail frmCD = new FormContactDetail(dataGridViewContacts.CurrentRow))
                 {
-                    _isDirty = true;
+                    DialogResult result = frmCD.ShowDialog();
+                    if (result == DialogResult.OK)
+                    {
+                        _isDirty = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -583,6 +585,7 @@ namespace NorbeRix
                 proc.EnableRaisingEvents = false;
                 proc.StartInfo.FileName = Application.StartupPath + "/help/help_contacts-component.html";
                 proc.Start();
+                proc.Dispose();
             }
             catch (Exception ex)
             {

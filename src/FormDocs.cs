@@ -307,8 +307,8 @@ namespace NorbeRix
                 {
                     if (oneOfOpenForms.Name.Equals("FormSplash"))
                     {
-                        theOpenForms[0].Show();
-                        theOpenForms[0].Activate();
+                        oneOfOpenForms.Show();
+                        oneOfOpenForms.Activate();
                     }
                 }
             }
@@ -400,11 +400,13 @@ namespace NorbeRix
         {
             try
             {
-                OpenFileDialog dlg = new OpenFileDialog();
-                dlg.Title = title;
-                if (dlg.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog dlg = new OpenFileDialog())
                 {
-                    ImportFile(grid, dlg.FileName);
+                    dlg.Title = title;
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                    {
+                        ImportFile(grid, dlg.FileName);
+                    }
                 }
             }
             catch (Exception Ex)
@@ -448,6 +450,7 @@ namespace NorbeRix
                     process.EnableRaisingEvents = false;
                     process.StartInfo.FileName = target;
                     process.Start();
+                    process.Dispose();
                 }
             }
             catch (Exception Ex)

@@ -43,8 +43,8 @@ namespace NorbeRix
                 {
                     if (frm.Name.Equals("FormSplash"))
                     {
-                        fc[0].Show();
-                        fc[0].Activate();
+                        frm.Show();
+                        frm.Activate();
                     }
                 }
             }

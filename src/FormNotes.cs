@@ -237,8 +237,8 @@ namespace NorbeRix
                             oneOfOpenForms.Name.Equals("FormSplash")
                         )
                     {
-                        theOpenForms[0].Show();
-                        theOpenForms[0].Activate();
+                        oneOfOpenForms.Show();
+                        oneOfOpenForms.Activate();
                     }
                 }
             }
@@ -502,6 +502,7 @@ namespace NorbeRix
                                             System.Windows.Forms.Application.StartupPath
                                             + @"/help/help_tasks-notes-component.html";
                 process.Start();
+                process.Dispose();
             }
             catch (Exception Ex)
             {

@@ -508,8 +508,8 @@ namespace NorbeRix
                 {
                     if (frm.Name.Equals("FormSplash"))
                     {
-                        fc[0].Show();
-                        fc[0].Activate();
+                        frm.Show();
+                        frm.Activate();
                     }
                 }
             }
@@ -600,6 +600,7 @@ namespace NorbeRix
                     "help_analysis-results.html";
                 p.StartInfo.FileName = strHelpFile;
                 p.Start();
+                p.Dispose();
             }
             catch (Exception ex)
             {
