@@ -118,22 +118,6 @@ namespace NorbeRix.Tests
         }
 
         [Fact]
-        public void HomeWithAnUnreadableExpenseKeepsTheFormAndTheSavedExpenses()
-        {
-            FormAnalysis analysis = StartAnalysis();
-            GlobalValues.Expenses.Add(new Expense { ExpenseName = "Taxes", ExpenseAmount = 3000, Frequency = 1 });
-            Click(analysis, "btnNext");
-            FormExpenses expenses = Open<FormExpenses>();
-            EditCell(expenses, "dataGridViewExpenses", 0, "colExpenseAmount", "lots");
-            AnswerMessageBox(() => Click(expenses, "cmdHome"));
-
-            Assert.True(expenses.Visible);
-            XmlDocument xml = new XmlDocument();
-            xml.Load(PropertyFile);
-            Assert.Equal(1, xml.SelectNodes("/ROOT/Expenses/Expense").Count);
-        }
-
-        [Fact]
         public void PreviousGoesBackToTheAnalysisAndResultsPreviousComesBack()
         {
             FormExpenses expenses = OpenExpenses();

@@ -59,17 +59,19 @@ namespace NorbeRix.Tests
             Assert.Empty(xml.SelectNodes(rows));
         }
 
-        [Fact]
-        public void HomeWithAnUnreadableDueDateKeepsTheNotesAndTheSavedTasks()
+        [Theory]
+        [InlineData("btnNext", "dataGridViewExpenses", "colExpenseAmount", "lots", "/ROOT/Expenses/Expense")]
+        [InlineData("cmdNotes", "dataGridViewTasks", "dueDate", "someday", "/ROOT/Tasks/Task")]
+        public void HomeWithAnUnreadableCellKeepsTheFormAndTheSavedRows(string button, string grid, string column, string value, string rows)
         {
-            Form notes = OpenSavedProperty("cmdNotes");
-            EditCell(notes, "dataGridViewTasks", 0, "dueDate", "someday");
-            AnswerMessageBox(() => Click(notes, "cmdHome"));
+            Form form = OpenSavedProperty(button);
+            EditCell(form, grid, 0, column, value);
+            AnswerMessageBox(() => Click(form, "cmdHome"));
 
-            Assert.True(notes.Visible);
+            Assert.True(form.Visible);
             XmlDocument xml = new XmlDocument();
             xml.Load(PropertyFile);
-            Assert.Equal(1, xml.SelectNodes("/ROOT/Tasks/Task").Count);
+            Assert.Equal(1, xml.SelectNodes(rows).Count);
         }
 
         [Fact]
