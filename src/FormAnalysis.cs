@@ -437,7 +437,7 @@ namespace NorbeRix
                 if (txtSellingPrice.Text.Trim().Length == 0)
                 {
                     returnVal = "Please enter the Purchase Price of the property.";
-                    Utils.FocusTextBoxAndSelectText((TextBox)txtSellingPrice);
+                    Utils.FocusTextBoxAndSelectText(txtSellingPrice);
                 }
                 else
                 {
@@ -445,19 +445,19 @@ namespace NorbeRix
                     if (!Double.TryParse(txtSellingPrice.Text, out x))
                     {
                         returnVal = "Purchase Price must be a numeric value.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtSellingPrice);
+                        Utils.FocusTextBoxAndSelectText(txtSellingPrice);
                     }
                     else if (x < 1)
                     {
                         returnVal = "Purchase Price must be a positive number.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtSellingPrice);
+                        Utils.FocusTextBoxAndSelectText(txtSellingPrice);
                     }
                 }
 
                 if (txtClosingCosts.Text.Trim().Length == 0)
                 {
                     returnVal = "Please enter the Closing Costs.";
-                    Utils.FocusTextBoxAndSelectText((TextBox)txtClosingCosts);
+                    Utils.FocusTextBoxAndSelectText(txtClosingCosts);
                 }
                 else
                 {
@@ -465,19 +465,19 @@ namespace NorbeRix
                     if (!Double.TryParse(txtClosingCosts.Text, out x))
                     {
                         returnVal = "Closing Costs must be a numeric value.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtClosingCosts);
+                        Utils.FocusTextBoxAndSelectText(txtClosingCosts);
                     }
                     else if (x < 0)
                     {
                         returnVal = "Closing Costs must be a positive number.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtClosingCosts);
+                        Utils.FocusTextBoxAndSelectText(txtClosingCosts);
                     }
                 }
 
                 if (txtAcquisition.Text.Trim().Length == 0)
                 {
                     returnVal = "Please enter the Acquisition Costs.";
-                    Utils.FocusTextBoxAndSelectText((TextBox)txtAcquisition);
+                    Utils.FocusTextBoxAndSelectText(txtAcquisition);
                 }
                 else
                 {
@@ -485,19 +485,19 @@ namespace NorbeRix
                     if (!Double.TryParse(txtAcquisition.Text, out x))
                     {
                         returnVal = "Acquisition Costs must be a numeric value.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtAcquisition);
+                        Utils.FocusTextBoxAndSelectText(txtAcquisition);
                     }
                     else if (x < 0)
                     {
                         returnVal = "Acquisition Costs must be a positive number.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtAcquisition);
+                        Utils.FocusTextBoxAndSelectText(txtAcquisition);
                     }
                 }
 
                 if (txtRehab.Text.Trim().Length == 0)
                 {
                     returnVal = "Please enter the Rehab/Repair Costs.";
-                    Utils.FocusTextBoxAndSelectText((TextBox)txtRehab);
+                    Utils.FocusTextBoxAndSelectText(txtRehab);
                 }
                 else
                 {
@@ -505,12 +505,12 @@ namespace NorbeRix
                     if (!Double.TryParse(txtRehab.Text, out x))
                     {
                         returnVal = "Rehab/Repair Costs must be a numeric value.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtRehab);
+                        Utils.FocusTextBoxAndSelectText(txtRehab);
                     }
                     else if (x < 0)
                     {
                         returnVal = "Rehab/Repair Costs must be a positive number.";
-                        Utils.FocusTextBoxAndSelectText((TextBox)txtRehab);
+                        Utils.FocusTextBoxAndSelectText(txtRehab);
                     }
                 }
 
