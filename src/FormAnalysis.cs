@@ -711,12 +711,12 @@ namespace NorbeRix
                     {
                         if (_isDirty || GlobalValues.IsBrandNew)
                         {
-                            DialogResult cancelButtonPressed = MessageBox.Show("You are about to exit the program without saving the data on this screen.  Would you like your data saved?", "Question...", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                            if (cancelButtonPressed == DialogResult.Cancel)
+                            DialogResult buttonPressed = MessageBox.Show("You are about to exit the program without saving the data on this screen.  Would you like your data saved?", "Question...", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                            if (buttonPressed == DialogResult.Cancel)
                             {
                                 e.Cancel = true;
                             }
-                            else if (cancelButtonPressed == DialogResult.Yes)
+                            else if (buttonPressed == DialogResult.Yes)
                             {
                                 if (!SaveFormDataToValueObject())
                                 {
@@ -727,15 +727,15 @@ namespace NorbeRix
                                 Utils.DisplayMessage("Data Saved.  Bye!", "Attention:", MessageBoxIcon.Information);
                                 Application.Exit();
                             }
-                            else if (cancelButtonPressed == DialogResult.No)
+                            else if (buttonPressed == DialogResult.No)
                             {
                                 Application.Exit();
                             }
                         }
                         else
                         {
-                            DialogResult cancelButtonPressed = MessageBox.Show("You are about to exit the program. Click OK to exit...", "Exiting...", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-                            if (cancelButtonPressed == DialogResult.OK)
+                            DialogResult buttonPressed = MessageBox.Show("You are about to exit the program. Click OK to exit...", "Exiting...", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+                            if (buttonPressed == DialogResult.OK)
                             {
                                 Application.Exit();
                             }
