@@ -9,7 +9,7 @@ namespace NorbeRix
         private Form cfrmCaller;
         private Double cdblNOI;
         private Double cdblMaintenance;
-        private Decimal cdblGrossAnnual;
+        private Decimal cdecGrossAnnual;
         private bool _isFormClosedByCommandButton = false;
 
         public FormResults(Form afrmCaller)
@@ -42,36 +42,36 @@ namespace NorbeRix
                 this.dataGridViewResults.Rows.Clear();
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, 0].Value = "Sched Annual Gross Income:";
-                this.cdblGrossAnnual = Convert.ToDecimal(GlobalValues.GrossScheduledIncome * GlobalValues.IncomeFrequency);
-                this.dataGridViewResults[3, 0].Value = this.cdblGrossAnnual;
+                this.cdecGrossAnnual = Convert.ToDecimal(GlobalValues.GrossScheduledIncome * GlobalValues.IncomeFrequency);
+                this.dataGridViewResults[3, 0].Value = this.cdecGrossAnnual;
 
                 this.dataGridViewResults.Rows.Add();
-                Decimal dblVacancyRate = this.cdblGrossAnnual * GlobalValues.VacancyRate / 100;
+                Decimal decVacancyLoss = this.cdecGrossAnnual * GlobalValues.VacancyRate / 100;
 
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, 2].Value = "Vacancy Rate";
-                this.dataGridViewResults[1, 2].Value = dblVacancyRate;
+                this.dataGridViewResults[1, 2].Value = decVacancyLoss;
 
-                Decimal dblVacancyFill;
+                Decimal decVacancyFill;
                 if (GlobalValues.PropertyManagerVacancyFillChargeType == 1)
                 {
-                    dblVacancyFill = this.cdblGrossAnnual *
+                    decVacancyFill = this.cdecGrossAnnual *
                     GlobalValues.VacancyRate / 100 *
                     GlobalValues.PropertyMgrVacancyChargeMonths;
                 }
                 else
                 {
-                    dblVacancyFill = (12 * GlobalValues.VacancyRate / 100 * GlobalValues.PropertyMgrVacancyChargeFlat);
+                    decVacancyFill = (12 * GlobalValues.VacancyRate / 100 * GlobalValues.PropertyMgrVacancyChargeFlat);
                 }
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, 3].Value = "Vacancy Fill Cost";
-                this.dataGridViewResults[1, 3].Value = dblVacancyFill;
+                this.dataGridViewResults[1, 3].Value = decVacancyFill;
 		
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, 4].Value = "Total Vacancy Cost:";
-                this.dataGridViewResults[2, 4].Value = dblVacancyRate + dblVacancyFill;
+                this.dataGridViewResults[2, 4].Value = decVacancyLoss + decVacancyFill;
 		
-                Decimal dblAdjIncome = cdblGrossAnnual - (dblVacancyRate + dblVacancyFill);
+                Decimal dblAdjIncome = cdecGrossAnnual - (decVacancyLoss + decVacancyFill);
 
                 Double dblPropMgrFee = 0;
                 this.dataGridViewResults.Rows.Add();
@@ -79,11 +79,11 @@ namespace NorbeRix
                 {
                     if (GlobalValues.PropertyMgrPctOfCollectedOrScheduled == "Collected Rent")
                     {
-                        dblPropMgrFee = Convert.ToDouble((cdblGrossAnnual - dblVacancyRate) * GlobalValues.PropertyMgrPercentage / 100);
+                        dblPropMgrFee = Convert.ToDouble((cdecGrossAnnual - decVacancyLoss) * GlobalValues.PropertyMgrPercentage / 100);
                     } 
                     else if (GlobalValues.PropertyMgrPctOfCollectedOrScheduled == "Scheduled Rent") 
                     {
-                        dblPropMgrFee = Convert.ToDouble(cdblGrossAnnual *
+                        dblPropMgrFee = Convert.ToDouble(cdecGrossAnnual *
                             GlobalValues.PropertyMgrPercentage / 100);
                     }
                 }
@@ -97,34 +97,34 @@ namespace NorbeRix
                 this.dataGridViewResults[2, 6].Value = dblPropMgrFee;
 		
                 this.dataGridViewResults.Rows.Add();
-                Decimal dblTotalExpenses = 0;
-                Decimal dblOperatingExpense;
+                Decimal decTotalExpenses = 0;
+                Decimal decOperatingExpense;
                 int intRow = 0;
                 foreach(Expense expense in GlobalValues.Expenses)	
                 {
                     intRow++;
-                    dblOperatingExpense = expense.ExpenseAmount *
+                    decOperatingExpense = expense.ExpenseAmount *
                         expense.Frequency;
                     this.dataGridViewResults.Rows.Add();
                     this.dataGridViewResults[0, (7 + intRow)].Value = expense.ExpenseName;
-                    this.dataGridViewResults[1, (7 + intRow)].Value = dblOperatingExpense;
-                    dblTotalExpenses = dblTotalExpenses + dblOperatingExpense;
+                    this.dataGridViewResults[1, (7 + intRow)].Value = decOperatingExpense;
+                    decTotalExpenses = decTotalExpenses + decOperatingExpense;
                 }
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, (7 + intRow + 1)].Value = "Operating Expenses:";
-                this.dataGridViewResults[2, (7 + intRow + 1)].Value = dblTotalExpenses;
+                this.dataGridViewResults[2, (7 + intRow + 1)].Value = decTotalExpenses;
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, (7 + intRow + 2)].Value = "Total Expenses:";
                 this.dataGridViewResults[3, (7 + intRow + 2)].Value = 
-                    (Convert.ToDouble(dblTotalExpenses) + 
+                    (Convert.ToDouble(decTotalExpenses) + 
                         Convert.ToDouble(dblPropMgrFee) +
-                        Convert.ToDouble(dblVacancyFill) +
-                        Convert.ToDouble(dblVacancyRate)) * (-1); 
-                Double dblNOI = (Convert.ToDouble(cdblGrossAnnual) -
-                        (Convert.ToDouble(dblTotalExpenses) +
+                        Convert.ToDouble(decVacancyFill) +
+                        Convert.ToDouble(decVacancyLoss)) * (-1); 
+                Double dblNOI = (Convert.ToDouble(cdecGrossAnnual) -
+                        (Convert.ToDouble(decTotalExpenses) +
                         Convert.ToDouble(dblPropMgrFee) +
-                        Convert.ToDouble(dblVacancyFill) +
-                        Convert.ToDouble(dblVacancyRate)));
+                        Convert.ToDouble(decVacancyFill) +
+                        Convert.ToDouble(decVacancyLoss)));
                 this.cdblNOI = dblNOI;
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, (7 + intRow + 3)].Value = "Net Operating Income:";
@@ -168,10 +168,10 @@ namespace NorbeRix
                 }
 
                 this.dataGridViewResults[4, 2].Value = "Monthly Rent / Cost (2% Rule):";
-                this.dataGridViewResults[5, 2].Value = Convert.ToDouble(cdblGrossAnnual) / 12 / Convert.ToDouble(GlobalValues.PropertyPrice) * 100;
+                this.dataGridViewResults[5, 2].Value = Convert.ToDouble(cdecGrossAnnual) / 12 / Convert.ToDouble(GlobalValues.PropertyPrice) * 100;
 
                 this.dataGridViewResults[4, 3].Value = "Gross Rent Multiplier (GRM):";
-                this.dataGridViewResults[5, 3].Value = Convert.ToDouble(GlobalValues.PropertyPrice) / Convert.ToDouble(cdblGrossAnnual);
+                this.dataGridViewResults[5, 3].Value = Convert.ToDouble(GlobalValues.PropertyPrice) / Convert.ToDouble(cdecGrossAnnual);
                 this.dataGridViewResults[4, 4].Value = "Return On Investment (ROI):";
                 this.dataGridViewResults[5, 4].Value = dblCashFlow / Convert.ToDouble(GlobalValues.DownPayment) * 100;
                 
@@ -223,30 +223,30 @@ namespace NorbeRix
         {
             try
             {
-                Decimal dblVacancyRate = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) * GlobalValues.VacancyRate / 100;
-                this.dataGridViewResults[1, 2].Value = dblVacancyRate;
-                Decimal dblVacancyFill;
+                Decimal decVacancyLoss = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) * GlobalValues.VacancyRate / 100;
+                this.dataGridViewResults[1, 2].Value = decVacancyLoss;
+                Decimal decVacancyFill;
                 if (GlobalValues.PropertyManagerVacancyFillChargeType == 1)
                 {
-                    dblVacancyFill = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) *
+                    decVacancyFill = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) *
                     GlobalValues.VacancyRate / 100 *
                     GlobalValues.PropertyMgrVacancyChargeMonths;
                 }
                 else
                 {
-                    dblVacancyFill = (12 * GlobalValues.VacancyRate / 100 * GlobalValues.PropertyMgrVacancyChargeFlat);
+                    decVacancyFill = (12 * GlobalValues.VacancyRate / 100 * GlobalValues.PropertyMgrVacancyChargeFlat);
                 }
-                this.dataGridViewResults[1, 3].Value = dblVacancyFill;
-                this.dataGridViewResults[2, 4].Value = dblVacancyRate + dblVacancyFill;
+                this.dataGridViewResults[1, 3].Value = decVacancyFill;
+                this.dataGridViewResults[2, 4].Value = decVacancyLoss + decVacancyFill;
 		
-                Decimal dblAdjIncome = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) - (dblVacancyRate + dblVacancyFill);
+                Decimal dblAdjIncome = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) - (decVacancyLoss + decVacancyFill);
 
                 Double dblPropMgrFee = 0;
                 if (GlobalValues.PropertyManagerFeeType == 1)
                 {
                     if (GlobalValues.PropertyMgrPctOfCollectedOrScheduled == "Collected Rent")
                     {
-                        dblPropMgrFee = Convert.ToDouble((Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) - dblVacancyRate) * GlobalValues.PropertyMgrPercentage / 100);
+                        dblPropMgrFee = Convert.ToDouble((Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) - decVacancyLoss) * GlobalValues.PropertyMgrPercentage / 100);
                     }
                     else if (GlobalValues.PropertyMgrPctOfCollectedOrScheduled == "Scheduled Rent") 
                     {
