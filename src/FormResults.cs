@@ -71,8 +71,6 @@ namespace NorbeRix
                 this.dataGridViewResults[0, 4].Value = "Total Vacancy Cost:";
                 this.dataGridViewResults[2, 4].Value = decVacancyLoss + decVacancyFill;
 		
-                Decimal dblAdjIncome = cdecGrossAnnual - (decVacancyLoss + decVacancyFill);
-
                 Double dblPropMgrFee = 0;
                 this.dataGridViewResults.Rows.Add();
                 if (GlobalValues.PropertyManagerFeeType == 1)
@@ -117,12 +115,12 @@ namespace NorbeRix
                 this.dataGridViewResults[0, (7 + intRow + 2)].Value = "Total Expenses:";
                 this.dataGridViewResults[3, (7 + intRow + 2)].Value = 
                     (Convert.ToDouble(decTotalExpenses) + 
-                        Convert.ToDouble(dblPropMgrFee) +
+                        dblPropMgrFee +
                         Convert.ToDouble(decVacancyFill) +
                         Convert.ToDouble(decVacancyLoss)) * (-1); 
                 Double dblNOI = (Convert.ToDouble(cdecGrossAnnual) -
                         (Convert.ToDouble(decTotalExpenses) +
-                        Convert.ToDouble(dblPropMgrFee) +
+                        dblPropMgrFee +
                         Convert.ToDouble(decVacancyFill) +
                         Convert.ToDouble(decVacancyLoss)));
                 this.cdblNOI = dblNOI;
@@ -135,11 +133,9 @@ namespace NorbeRix
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, (7 + intRow + 5)].Value = "Annual Debt Service:";
                 Double dblDebtSvc = 0;
-                Double dblMortgageAmount;
                 foreach(Mortgage mortgage in GlobalValues.Mortgages)
                 {
-                    dblMortgageAmount = Convert.ToDouble(mortgage.MonthlyPayment * 12);
-                    dblDebtSvc += dblMortgageAmount;
+                    dblDebtSvc += Convert.ToDouble(mortgage.MonthlyPayment * 12);
                 }
                 dblDebtSvc = dblDebtSvc * (-1);	
                 this.dataGridViewResults[3, (7 + intRow + 5)].Value = dblDebtSvc;
@@ -195,19 +191,17 @@ namespace NorbeRix
 
         private void setCellBold(int col, int row)
         {
-            System.Drawing.Font f = new System.Drawing.Font(this.dataGridViewResults.Font,System.Drawing.FontStyle.Bold);
-            this.dataGridViewResults[col, row].Style.Font = f;
+            this.dataGridViewResults[col, row].Style.Font = new System.Drawing.Font(this.dataGridViewResults.Font,System.Drawing.FontStyle.Bold);
         }
 
         private void setCellUnderline(int col, int row)
         {
-            this.dataGridViewResults[col, row].Style.Font=new System.Drawing.Font("Courier New",(float) 8.25,System.Drawing.FontStyle.Underline);
+            this.dataGridViewResults[col, row].Style.Font=new System.Drawing.Font("Courier New",8.25F,System.Drawing.FontStyle.Underline);
         }
 
         private void setCellItalic(int col, int row)
         {
-            System.Drawing.Font f = new System.Drawing.Font(this.dataGridViewResults.Font, System.Drawing.FontStyle.Italic);
-            this.dataGridViewResults[col, row].Style.Font = f;
+            this.dataGridViewResults[col, row].Style.Font = new System.Drawing.Font(this.dataGridViewResults.Font, System.Drawing.FontStyle.Italic);
         }
 
         private void setCellNegative(int col, int row)
@@ -239,8 +233,6 @@ namespace NorbeRix
                 this.dataGridViewResults[1, 3].Value = decVacancyFill;
                 this.dataGridViewResults[2, 4].Value = decVacancyLoss + decVacancyFill;
 		
-                Decimal dblAdjIncome = Convert.ToDecimal(this.dataGridViewResults[3, 0].Value) - (decVacancyLoss + decVacancyFill);
-
                 Double dblPropMgrFee = 0;
                 if (GlobalValues.PropertyManagerFeeType == 1)
                 {
@@ -261,22 +253,20 @@ namespace NorbeRix
 		
                 Double dblExp = 0;
                 int intRow;
-                Double dblTotalExpense;
                 for(intRow = 1; intRow <= GlobalValues.Expenses.Count; intRow++)
                 {
-                    dblTotalExpense = Convert.ToDouble(this.dataGridViewResults[1, (7 + intRow)].Value);
-                    dblExp = dblExp + dblTotalExpense;
+                    dblExp = dblExp + Convert.ToDouble(this.dataGridViewResults[1, (7 + intRow)].Value);
                 }
                 this.dataGridViewResults[2, (7 + GlobalValues.Expenses.Count + 1)].Value = dblExp;
 
                 this.dataGridViewResults[3, (7 + GlobalValues.Expenses.Count + 2)].Value =
-                    (Convert.ToDouble(dblExp) +
+                    (dblExp +
                     Convert.ToDouble(this.dataGridViewResults[2, 6].Value) +
                     Convert.ToDouble(this.dataGridViewResults[1, 3].Value) +
                     Convert.ToDouble(this.dataGridViewResults[1, 2].Value)) * (-1);
 
                 Double dblNOI = (Convert.ToDouble(this.dataGridViewResults[3, 0].Value) -
-                    (Convert.ToDouble(dblExp) +
+                    (dblExp +
                     Convert.ToDouble(this.dataGridViewResults[2, 6].Value) +
                     Convert.ToDouble(this.dataGridViewResults[1, 3].Value) +
                     Convert.ToDouble(this.dataGridViewResults[1, 2].Value)));
@@ -300,11 +290,9 @@ namespace NorbeRix
                 }
 
                 Double dblDebtSvc = 0;
-                Double dblMortAmt;
                 foreach (Mortgage mortgage in GlobalValues.Mortgages)
                 {
-                    dblMortAmt = Convert.ToDouble(mortgage.MonthlyPayment * 12);
-                    dblDebtSvc += dblMortAmt;
+                    dblDebtSvc += Convert.ToDouble(mortgage.MonthlyPayment * 12);
                 }
                 dblDebtSvc = dblDebtSvc * (-1);
 
@@ -596,9 +584,8 @@ namespace NorbeRix
             {
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.EnableRaisingEvents = false;
-                String strHelpFile = System.Windows.Forms.Application.StartupPath + "/help/" +
+                p.StartInfo.FileName = System.Windows.Forms.Application.StartupPath + "/help/" +
                     "help_analysis-results.html";
-                p.StartInfo.FileName = strHelpFile;
                 p.Start();
                 p.Dispose();
             }
