@@ -288,8 +288,7 @@ namespace NorbeRix
             }
             else
             {
-                FormCollection openFrms = Application.OpenForms;
-                foreach (Form f in openFrms)
+                foreach (Form f in Application.OpenForms)
                 {
                     if (f.Name.Equals("FormSplash"))
                     {
@@ -341,11 +340,9 @@ namespace NorbeRix
 
                 GlobalValues.Contacts.Clear();
                 Contact ct;
-                int r = 0;
                 bool isRow;
                 foreach (DataGridViewRow row in dataGridViewContacts.Rows)
                 {
-                    r++;
                     isRow = false;
                     ct = new Contact();
                     if (row.Cells["address"].Value != null)
@@ -427,10 +424,6 @@ namespace NorbeRix
                     {
                         GlobalValues.Contacts.Add(ct);
                     }
-                    else
-                    {
-                        ct = null;
-                    }
                 }
             }
             catch (Exception ex)
@@ -465,8 +458,7 @@ namespace NorbeRix
             {
                 using (FormContactDetail frmCD = new FormContactDetail(dataGridViewContacts.CurrentRow))
                 {
-                    DialogResult result = frmCD.ShowDialog();
-                    if (result == DialogResult.OK)
+                    if (frmCD.ShowDialog() == DialogResult.OK)
                     {
                         _isDirty = true;
                     }

@@ -302,8 +302,7 @@ namespace NorbeRix
             }
             else
             {
-                FormCollection theOpenForms = Application.OpenForms;
-                foreach (Form oneOfOpenForms in theOpenForms)
+                foreach (Form oneOfOpenForms in Application.OpenForms)
                 {
                     if (oneOfOpenForms.Name.Equals("FormSplash"))
                     {

@@ -38,8 +38,7 @@ namespace NorbeRix
                 this.Close();
 
                 // FormAnalysis opened this form: locate the home screen and show it
-                FormCollection fc = Application.OpenForms;
-                foreach (Form frm in fc)
+                foreach (Form frm in Application.OpenForms)
                 {
                     if (frm.Name.Equals("FormSplash"))
                     {

@@ -491,8 +491,7 @@ namespace NorbeRix
             }
             else
             {
-                FormCollection fc = Application.OpenForms;
-                foreach (Form frm in fc)
+                foreach (Form frm in Application.OpenForms)
                 {
                     if (frm.Name.Equals("FormSplash"))
                     {
