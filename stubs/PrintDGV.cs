@@ -13,11 +13,11 @@ public class PrintDGV
     private static List<DataGridViewColumn> columns;
     private static int nextRow;
 
-    public static void Print_DataGridView(DataGridView dgv1)
+    public static void Print_DataGridView(DataGridView grid)
     {
         try
         {
-            dgv = dgv1;
+            dgv = grid;
             columns = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn col in dgv.Columns)
             {
@@ -33,12 +33,12 @@ public class PrintDGV
             printDoc.BeginPrint += new PrintEventHandler(PrintDoc_BeginPrint);
             printDoc.PrintPage += new PrintPageEventHandler(PrintDoc_PrintPage);
 
-            PrintPreviewDialog ppvw = new PrintPreviewDialog();
-            ppvw.Document = printDoc;
-            ppvw.ClientSize = new Size(600, 700);
+            PrintPreviewDialog preview = new PrintPreviewDialog();
+            preview.Document = printDoc;
+            preview.ClientSize = new Size(600, 700);
             // Mono's preview, the one with a ToolBar, leaves the Print button of that toolbar
             // without effect: a Print button of ours, along its bottom, prints
-            foreach (Control c in ppvw.Controls)
+            foreach (Control c in preview.Controls)
             {
                 if (c is ToolBar)
                 {
@@ -50,14 +50,14 @@ public class PrintDGV
                         // the preview leaves its own print controller on the document
                         printDoc.PrintController = new StandardPrintController();
                         printDoc.Print();
-                        ppvw.Close();
+                        preview.Close();
                     };
-                    ppvw.Controls.Add(cmdPrint);
+                    preview.Controls.Add(cmdPrint);
                     cmdPrint.BringToFront();
                     break;
                 }
             }
-            ppvw.ShowDialog();
+            preview.ShowDialog();
         }
         catch (Exception ex)
         {
