@@ -9,7 +9,6 @@ namespace NorbeRix
         private Form cfrmCaller;
         private Double cdblNOI;
         private Double cdblMaintenance;
-        private Decimal cdecGrossAnnual;
         private bool _isFormClosedByCommandButton = false;
 
         public FormResults(Form afrmCaller)
@@ -42,11 +41,11 @@ namespace NorbeRix
                 this.dataGridViewResults.Rows.Clear();
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, 0].Value = "Sched Annual Gross Income:";
-                this.cdecGrossAnnual = Convert.ToDecimal(GlobalValues.GrossScheduledIncome * GlobalValues.IncomeFrequency);
-                this.dataGridViewResults[3, 0].Value = this.cdecGrossAnnual;
+                Decimal decGrossAnnual = Convert.ToDecimal(GlobalValues.GrossScheduledIncome * GlobalValues.IncomeFrequency);
+                this.dataGridViewResults[3, 0].Value = decGrossAnnual;
 
                 this.dataGridViewResults.Rows.Add();
-                Decimal decVacancyLoss = this.cdecGrossAnnual * GlobalValues.VacancyRate / 100;
+                Decimal decVacancyLoss = decGrossAnnual * GlobalValues.VacancyRate / 100;
 
                 this.dataGridViewResults.Rows.Add();
                 this.dataGridViewResults[0, 2].Value = "Vacancy Rate";
@@ -55,7 +54,7 @@ namespace NorbeRix
                 Decimal decVacancyFill;
                 if (GlobalValues.PropertyManagerVacancyFillChargeType == 1)
                 {
-                    decVacancyFill = this.cdecGrossAnnual *
+                    decVacancyFill = decGrossAnnual *
                     GlobalValues.VacancyRate / 100 *
                     GlobalValues.PropertyMgrVacancyChargeMonths;
                 }
@@ -77,11 +76,11 @@ namespace NorbeRix
                 {
                     if (GlobalValues.PropertyMgrPctOfCollectedOrScheduled == "Collected Rent")
                     {
-                        dblPropMgrFee = Convert.ToDouble((cdecGrossAnnual - decVacancyLoss) * GlobalValues.PropertyMgrPercentage / 100);
+                        dblPropMgrFee = Convert.ToDouble((decGrossAnnual - decVacancyLoss) * GlobalValues.PropertyMgrPercentage / 100);
                     } 
                     else if (GlobalValues.PropertyMgrPctOfCollectedOrScheduled == "Scheduled Rent") 
                     {
-                        dblPropMgrFee = Convert.ToDouble(cdecGrossAnnual *
+                        dblPropMgrFee = Convert.ToDouble(decGrossAnnual *
                             GlobalValues.PropertyMgrPercentage / 100);
                     }
                 }
@@ -118,7 +117,7 @@ namespace NorbeRix
                         dblPropMgrFee +
                         Convert.ToDouble(decVacancyFill) +
                         Convert.ToDouble(decVacancyLoss)) * (-1); 
-                Double dblNOI = (Convert.ToDouble(cdecGrossAnnual) -
+                Double dblNOI = (Convert.ToDouble(decGrossAnnual) -
                         (Convert.ToDouble(decTotalExpenses) +
                         dblPropMgrFee +
                         Convert.ToDouble(decVacancyFill) +
@@ -164,10 +163,10 @@ namespace NorbeRix
                 }
 
                 this.dataGridViewResults[4, 2].Value = "Monthly Rent / Cost (2% Rule):";
-                this.dataGridViewResults[5, 2].Value = Convert.ToDouble(cdecGrossAnnual) / 12 / Convert.ToDouble(GlobalValues.PropertyPrice) * 100;
+                this.dataGridViewResults[5, 2].Value = Convert.ToDouble(decGrossAnnual) / 12 / Convert.ToDouble(GlobalValues.PropertyPrice) * 100;
 
                 this.dataGridViewResults[4, 3].Value = "Gross Rent Multiplier (GRM):";
-                this.dataGridViewResults[5, 3].Value = Convert.ToDouble(GlobalValues.PropertyPrice) / Convert.ToDouble(cdecGrossAnnual);
+                this.dataGridViewResults[5, 3].Value = Convert.ToDouble(GlobalValues.PropertyPrice) / Convert.ToDouble(decGrossAnnual);
                 this.dataGridViewResults[4, 4].Value = "Return On Investment (ROI):";
                 this.dataGridViewResults[5, 4].Value = dblCashFlow / Convert.ToDouble(GlobalValues.DownPayment) * 100;
                 
